@@ -38,6 +38,8 @@ namespace ADRF6510_03082010
              mainform.read_button.Click += new EventHandler(read_button_Click);
              mainform.vScrollBar1.Scroll += new ScrollEventHandler(vScrollBar1_Scroll);
              mainform.textBox1.KeyDown += new KeyEventHandler(textBox1_KeyDown);
+             mainform.button1.Click += new EventHandler(button1_Click);
+             mainform.button2.Click += new EventHandler(button2_Click);
 
              // The list holds only devices bound to the CyUSB driver.
              myusbdevicelist = new USBDeviceList(CyConst.DEVICES_CYUSB);
