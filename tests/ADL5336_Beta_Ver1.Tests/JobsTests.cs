@@ -42,7 +42,8 @@ namespace ADL5336_Beta_Ver1.Tests
             return thread;
         }
 
-        // Waits for the program's message box, closes it and returns its message.
+        // Waits for the program's message box, closes it and returns its message. Under Mono a
+        // message box is a form of its own, with its message in the field msgbox_text.
         public static string CloseMessageBox()
         {
             for (int i = 0; i < 200; i++)
