@@ -121,8 +121,8 @@ namespace ADL5336_Beta_Ver1.Tests
             });
         }
 
-        // Presses a filter button and returns the filter fields shown.
-        string[] Filter(Button button)
+        // Presses a button and returns the five boxes as its handler left them.
+        string[] Press(Button button)
         {
             return OnForm(() => { button.PerformClick(); return Shown(form); });
         }
@@ -172,21 +172,21 @@ namespace ADL5336_Beta_Ver1.Tests
         {
             Write(6, 3, 2, 2, 1);
             OnForm(() => { foreach (TextBox box in new[] { form.textBox1, form.textBox2, form.textBox3, form.textBox4, form.textBox5 }) { box.Text = ""; } return 0; });
-            Assert.Equal(new[] { "+500/-6", "+176/-15", "Input B", "14.0", "16.9" }, OnForm(() => { form.read_button.PerformClick(); return Shown(form); }));
+            Assert.Equal(new[] { "+500/-6", "+176/-15", "Input B", "14.0", "16.9" }, Press(form.read_button));
         }
 
         [Fact]
         public void FilterCornerUpStepsByOne()
         {
             Write(4, 4, 1, 3, 3);
-            Assert.Equal(new[] { "6 dB", "22 dB", "Input A", "21 MHz", "6 dB" }, Filter(form.button1));
+            Assert.Equal(new[] { "6 dB", "22 dB", "Input A", "21 MHz", "6 dB" }, Press(form.button1));
         }
 
         [Fact]
         public void FilterCornerDownStepsByOne()
         {
             Write(4, 4, 1, 3, 3);
-            Assert.Equal(new[] { "6 dB", "22 dB", "Input A", "19 MHz", "6 dB" }, Filter(form.button2));
+            Assert.Equal(new[] { "6 dB", "22 dB", "Input A", "19 MHz", "6 dB" }, Press(form.button2));
         }
 
         [Fact]
