@@ -47,7 +47,7 @@ namespace ADRF6510_03082010
              // the list is empty.
              initial_configure();
 
-             if (myusbdevicelist.Count == 0)// no device found
+             if (myusbdevicelist.Count == 0 || myusbdevicelist[0x456, 0x7050] == null)// no board found
              {
                 System.Windows.Forms.MessageBox.Show("RALDAREN ADL5336 Evaluation Board not found");
                 Application.Exit();
@@ -342,12 +342,12 @@ namespace ADRF6510_03082010
 
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
 
-            // Step the corner down by one from its readback value.
+            // Step the corner down by one from its readback value. Values under 0 are held at 0.
             filter_corner = filter_corner - 1;
-            if (filter_corner > 31) 
+            if (filter_corner < 0) 
             {
-                filter_corner = 31;
-                System.Windows.Forms.MessageBox.Show("Filter cannot go past 31 MHz.  Filter Corner automatically set to 31 MHz.");
+                filter_corner = 0;
+                System.Windows.Forms.MessageBox.Show("Filter cannot go below 0 MHz.  Filter Corner automatically set to 0 MHz.");
             }
             mydevice.ControlEndPt.Value = (ushort)(1 + (if_clk_polarity << 1) + (correction_filter << 2) + (full_bypass << 3) + (filter_corner << 4));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);

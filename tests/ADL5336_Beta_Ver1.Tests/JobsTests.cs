@@ -69,12 +69,13 @@ namespace ADL5336_Beta_Ver1.Tests
         }
     }
 
-    // Runs Main in its own AppDomain, where Program's static state is new, with no board attached.
+    // Runs Main in its own AppDomain, where Program's static state is new, with no board attached:
+    // boards is CYUSB_BOARDS, "0" for no device or "other" for a device with other IDs.
     public class NoBoardStart : MarshalByRefObject
     {
-        public string Run(out bool ended)
+        public string Run(string boards, out bool ended)
         {
-            Environment.SetEnvironmentVariable("CYUSB_BOARDS", "0");
+            Environment.SetEnvironmentVariable("CYUSB_BOARDS", boards);
             Thread main = RunningProgram.StartMain();
             string message = RunningProgram.CloseMessageBox();
             ended = main.Join(10000);
@@ -138,15 +139,17 @@ namespace ADL5336_Beta_Ver1.Tests
             Assert.True(device.ControlEndPt.XferData(ref buf, ref len));
         }
 
-        [Fact]
-        public void StartWithNoBoardShowsMessageAndEnds()
+        [Theory]
+        [InlineData("0")]
+        [InlineData("other")]
+        public void StartWithNoBoardShowsMessageAndEnds(string boards)
         {
             AppDomain domain = AppDomain.CreateDomain("no board", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
                 var start = (NoBoardStart)domain.CreateInstanceAndUnwrap(typeof(NoBoardStart).Assembly.FullName, typeof(NoBoardStart).FullName);
                 bool ended;
-                Assert.Equal("RALDAREN ADL5336 Evaluation Board not found", start.Run(out ended));
+                Assert.Equal("RALDAREN ADL5336 Evaluation Board not found", start.Run(boards, out ended));
                 Assert.True(ended);
             }
             finally
