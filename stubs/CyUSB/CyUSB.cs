@@ -1,9 +1,10 @@
 // Stand-in for Cypress's CyUSB library and the ADL5336 evaluation board behind its FX2 chip.
 // It holds only the members that Program.cs calls and reaches no USB. One simulated board, vendor
 // ID 0x0456 and product ID 0x7050, is attached; with the environment variable CYUSB_BOARDS=0
-// none is, and with CYUSB_BOARDS=other an FX2 with other IDs (0x04B4, 0x8613) is. The board keeps one 16-bit register, 0 at power-on: a 0xDD write latches Value >> 1
-// (bit 0 of Value is the write strobe), and a read returns its low byte in buf[0] and its high
-// byte in buf[1]. While the FX2 is held in reset its firmware answers no transfer.
+// none is, and with CYUSB_BOARDS=other an FX2 with other IDs (0x04B4, 0x8613) is. The board
+// keeps one 16-bit register, 0 at power-on: a 0xDD write latches Value >> 1 (bit 0 of Value is
+// the write strobe), and a read returns its low byte in buf[0] and its high byte in buf[1]. While
+// the FX2 is held in reset its firmware answers no transfer.
 using System;
 using System.Collections.Generic;
 using System.IO;
