@@ -33,7 +33,7 @@ namespace ADRF6510_03082010
              Application.EnableVisualStyles();
              // The Load event writes default settings to the chip and shows the decoded readback
              // before the user touches anything.
-             mainform.Load += new EventHandler(mainform_Activated);
+             mainform.Load += new EventHandler(mainform_Load);
              mainform.write_button.Click += new EventHandler(write_button_Click);
              mainform.read_button.Click += new EventHandler(read_button_Click);
              mainform.vScrollBar1.Scroll += new ScrollEventHandler(vScrollBar1_Scroll);
@@ -74,7 +74,7 @@ namespace ADRF6510_03082010
 
       
 
-        private static void mainform_Activated(object sender, EventArgs e)
+        private static void mainform_Load(object sender, EventArgs e)
         { 
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
             int vga = 4;
