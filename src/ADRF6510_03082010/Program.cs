@@ -94,8 +94,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            int temp1 = (int)buf[0];
-            int temp2 = (int)buf[1];
+            int temp1 = buf[0];
+            int temp2 = buf[1];
             int vga_rb = temp1 & 0x07;
             int offs_pad_rb = (temp1 & 0x38) >> 3;
             int bypass_rb = (temp1 & 0x40) >> 6;
@@ -174,8 +174,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
             mydevice.ControlEndPt.Value = 0; 
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            int temp1 = (int)buf[0];
-            int temp2 = (int)buf[1];
+            int temp1 = buf[0];
+            int temp2 = buf[1];
             int vga = temp1 & 0x07;
             int offs_pad = (temp1 & 0x38) >> 3;
             int bypass = (temp1 & 0x40) >> 6;
@@ -258,8 +258,8 @@ namespace ADRF6510_03082010
             // written back unchanged.
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            int temp1 = (int)buf[0];
-            int temp2 = (int)buf[1];
+            int temp1 = buf[0];
+            int temp2 = buf[1];
 
             int if_clk_polarity, full_bypass, correction_filter;
             int filter_corner;
@@ -292,8 +292,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            temp1 = (int)buf[0];
-            temp2 = (int)buf[1];
+            temp1 = buf[0];
+            temp2 = buf[1];
             if_clk_polarity = temp1 & 0x01;
             correction_filter = (temp1 & 0x02) >> 1;
             full_bypass = (temp1 & 0x04) >> 2;
@@ -328,8 +328,8 @@ namespace ADRF6510_03082010
             // Read the current filter word first, so only the corner changes on the write.
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            int temp1 = (int)buf[0];
-            int temp2 = (int)buf[1];
+            int temp1 = buf[0];
+            int temp2 = buf[1];
 
             int if_clk_polarity, full_bypass, correction_filter;
             int filter_corner;
@@ -355,8 +355,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            temp1 = (int)buf[0];
-            temp2 = (int)buf[1];
+            temp1 = buf[0];
+            temp2 = buf[1];
             if_clk_polarity = temp1 & 0x01;
             correction_filter = (temp1 & 0x02) >> 1;
             full_bypass = (temp1 & 0x04) >> 2;
@@ -412,8 +412,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
-            int temp1 = (int)buf[0];
-            int temp2 = (int)buf[1];
+            int temp1 = buf[0];
+            int temp2 = buf[1];
             // The readback layout differs from the write layout. buf[0] holds vga in bits 0-2, the
             // offset pad in bits 3-5 and bypass in bit 6. buf[1] holds the upper bias bit in bit 0
             // and pad control in bits 1-2.
@@ -507,7 +507,7 @@ namespace ADRF6510_03082010
             // 13-19.
             for (int i = 13; i < (device_generic.Length + 13); i++)
             {
-                buf[i] = ((byte)device_generic.ToCharArray()[i - 13]);
+                buf[i] = (byte)device_generic[i - 13];
             }
             // The rest of the 25 bytes, from the end of the name onward, is filled with 0x5F. With
             // a 7-character name that is bytes 20-24.
