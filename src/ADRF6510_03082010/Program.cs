@@ -259,7 +259,6 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
             int temp1 = buf[0];
-            int temp2 = buf[1];
 
             int if_clk_polarity, full_bypass, correction_filter;
             int filter_corner;
@@ -293,7 +292,6 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
             temp1 = buf[0];
-            temp2 = buf[1];
             if_clk_polarity = temp1 & 0x01;
             correction_filter = (temp1 & 0x02) >> 1;
             full_bypass = (temp1 & 0x04) >> 2;
@@ -329,7 +327,6 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
             int temp1 = buf[0];
-            int temp2 = buf[1];
 
             int if_clk_polarity, full_bypass, correction_filter;
             int filter_corner;
@@ -356,7 +353,6 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
             temp1 = buf[0];
-            temp2 = buf[1];
             if_clk_polarity = temp1 & 0x01;
             correction_filter = (temp1 & 0x02) >> 1;
             full_bypass = (temp1 & 0x04) >> 2;
