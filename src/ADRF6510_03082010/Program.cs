@@ -22,7 +22,7 @@ namespace ADRF6510_03082010
         /// buf[1] from a readback.
         /// </summary>
         static int buf_len = 25;
-        static byte[] buf = new byte[25];
+        static byte[] buf = new byte[buf_len];
 
         /// <summary>
         /// The main entry point for the application.
@@ -507,7 +507,7 @@ namespace ADRF6510_03082010
             }
             // The rest of the 25 bytes, from the end of the name onward, is filled with 0x5F. With
             // a 7-character name that is bytes 20-24.
-            for (int i = (device_generic.Length + 13); i < 25; i++)
+            for (int i = (device_generic.Length + 13); i < buf.Length; i++)
             {
                 buf[i] = 0x5f;
             }
@@ -524,7 +524,7 @@ namespace ADRF6510_03082010
 
             // Clear the buffer before reading, so bytes the device does not return are not left
             // over from the setup data.
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < buf.Length; i++)
             {
                 buf[i] = 0x00;
             }
